@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// The on-screen touch controls, which PlayerController looks up.
+/// </summary>
+public class TouchController : MonoBehaviour {
+}

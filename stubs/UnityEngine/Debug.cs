@@ -1,0 +1,23 @@
+// Stand-in for the Unity engine (not rebuilt here): its log, written to the console.
+using System;
+
+namespace UnityEngine
+{
+    public static class Debug
+    {
+        public static void Log(object message)
+        {
+            Console.WriteLine(message);
+        }
+
+        public static void LogError(object message)
+        {
+            Console.WriteLine("Error: " + message);
+        }
+
+        public static void LogException(Exception exception)
+        {
+            Console.WriteLine("Exception: " + exception.GetType().Name + ": " + exception.Message);
+        }
+    }
+}
