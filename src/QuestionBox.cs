@@ -88,6 +88,18 @@ public class QuestionBox : MonoBehaviour {
 
 	}
 
+	// Records where the player touched the box; only a hit from below, with the player under the box, counts.
+	void OnCollisionEnter2D(Collision2D other) {
+		if (other.gameObject.tag == "Player")
+		{
+			pointOfContact = other.transform.position;
+			if (pointOfContact.y < transform.position.y)
+			{
+				hitedByPlayer = true;
+			}
+		}
+	}
+
 	public IEnumerator ballOut(){
 		// Waits 0.2 seconds before releasing the ball, giving the box time to play its hit
 		// animation first.
