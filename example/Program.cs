@@ -18,7 +18,6 @@ public static class Program
 
     static readonly Dictionary<string, string> Messages = new Dictionary<string, string>
     {
-        ["click"] = "OnMouseDown",
         ["trigger"] = "OnTriggerEnter2D",
         ["collide"] = "OnCollisionEnter2D",
         ["leave"] = "OnCollisionExit2D",
@@ -89,19 +88,37 @@ public static class Program
             case "collide":
             case "leave":
                 GameObject target = Find(words[1]);
-                GameObject other = Messages.ContainsKey(words[0]) && words[0] != "click" ? Find(words[2]) : target;
-                if (!target || !other)
+                if (!target || !Send(target, words))
                     return;
-                if (words[0] == "call")
-                    target.SendMessage(words[2], words.Length > 3 ? words[3] : null);
-                else
-                    target.SendMessage(Messages[words[0]], words[0] == "click" ? null : words[0] == "trigger" ? other.GetComponent<Collider2D>() : new Collision2D(other));
                 break;
             default:
                 Console.WriteLine("Unknown command: " + line);
                 return;
         }
         Engine.Frame(FrameSeconds);
+    }
+
+    /// <summary>
+    /// Sends the target what the command stands for; false when the other object that it names is missing.
+    /// </summary>
+    static bool Send(GameObject target, string[] words)
+    {
+        if (words[0] == "call")
+        {
+            target.SendMessage(words[2], words.Length > 3 ? words[3] : null);
+        }
+        else if (words[0] == "click")
+        {
+            target.SendMessage("OnMouseDown");
+        }
+        else
+        {
+            GameObject other = Find(words[2]);
+            if (!other)
+                return false;
+            target.SendMessage(Messages[words[0]], words[0] == "trigger" ? other.GetComponent<Collider2D>() : new Collision2D(other));
+        }
+        return true;
     }
 
     /// <summary>

@@ -36,8 +36,6 @@ namespace UnityEngine
                 foreach (Component c in go.components)
                     c.destroyed = true;
             }
-            else if (obj is Component component)
-                component.gameObject.components.Remove(component);
             obj.destroyed = true;
         }
 
