@@ -3,13 +3,6 @@ namespace UnityEngine
 {
     public struct Quaternion
     {
-        public float x;
-        public float y;
-        public float z;
-        public float w;
-
-        public static Quaternion identity => new Quaternion { w = 1 };
-
-        public override string ToString() => $"({x}, {y}, {z}, {w})";
+        public static Quaternion identity => new Quaternion();
     }
 }
