@@ -84,6 +84,7 @@ public static class Scenes
         pause.AddComponent<Animator>();
         pause.AddComponent<PauseMenu>().mainMenu = "mainMenu";
         Make("Pause Canvas");
+        MuteButton("MuteMusicLevel").AddComponent<MuteSpecificAudio>();
         Make("PauseSound").AddComponent<AudioSource>();
         Make("ResumSound").AddComponent<AudioSource>();
         Make("LevelManager").AddComponent<LevelManager>().deathParticle = deathParticle;

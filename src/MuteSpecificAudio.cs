@@ -65,14 +65,20 @@ public class MuteSpecificAudio : MonoBehaviour
 		// are.
 		if (M_Mute)
 		{
-			AudioSource steveAudio = steveGameObject.GetComponent<AudioSource>();
-			steveAudio.GetComponent<AudioSource>().mute = true;
+			if (steveGameObject)
+			{
+				AudioSource steveAudio = steveGameObject.GetComponent<AudioSource>();
+				steveAudio.GetComponent<AudioSource>().mute = true;
+			}
 			theSprite.sprite = theAd.buttonUp;
 		}
 		else
 		{
-			AudioSource steveAudio = steveGameObject.GetComponent<AudioSource>();
-			steveAudio.GetComponent<AudioSource>().mute = false;
+			if (steveGameObject)
+			{
+				AudioSource steveAudio = steveGameObject.GetComponent<AudioSource>();
+				steveAudio.GetComponent<AudioSource>().mute = false;
+			}
 			theSprite.sprite = theAd.buttonDown;
 		}
 	}

@@ -76,7 +76,8 @@ public class OpenLevelInTouchToc : MonoBehaviour {
 	IEnumerator fadeOut(){
 		// This is an assignment, not a comparison; the loop runs only when a MainMusic object with
 		// an AudioSource is found.
-		if (mainMenuMusic = GameObject.Find ("MainMusic").GetComponent<AudioSource> ()) {
+		GameObject mainMusic = GameObject.Find ("MainMusic");
+		if (mainMusic && (mainMenuMusic = mainMusic.GetComponent<AudioSource> ())) {
 			while (mainMenuMusic.volume > 0) {
 				// Lowers volume by one unit per second, so from full volume the fade takes about
 				// one second.

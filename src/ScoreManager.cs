@@ -90,6 +90,7 @@ public class ScoreManager : MonoBehaviour {
 		if (score > highScore)
 		{
 			PlayerPrefs.SetInt ("HighScore", score);
+			highScore = score;
 			// Saving to disk happens only when a new high score is set; the current score is
 			// written but not saved by this method.
 			PlayerPrefs.Save ();

@@ -2,10 +2,17 @@ using UnityEngine;
 
 public class SoundsCountroller : MonoBehaviour {
 
+	static SoundsCountroller _instance;
+
 	// Use this for initialization
 
 	void Awake(){
-		// Keeps this object alive across scene loads; each scene that has one adds another copy.
+		// The first copy lives across scene loads; a later copy, from loading its scene again, destroys itself.
+		if (!_instance) {
+			_instance = this;
+		} else {
+			Destroy (gameObject);
+		}
 		DontDestroyOnLoad (this.transform.gameObject);
 	}
 

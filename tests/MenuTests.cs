@@ -62,7 +62,7 @@ public class MenuTests : GameTest
         GameObject sounds = GameObject.Find("SoundsController");
         SceneManager.LoadScene("mainMenu");
         Assert.Same(music, Object.FindObjectsOfType<MusicPlayer>().Single().gameObject);
-        Assert.True(sounds);
+        Assert.Same(sounds, Object.FindObjectsOfType<SoundsCountroller>().Single().gameObject);
     }
 
     [Fact]
@@ -94,6 +94,12 @@ public class MenuTests : GameTest
         Assert.Equal(0, PlayerPrefs.GetInt("LevelMusic"));
         Assert.False(music.mute);
         Assert.Same(looks.buttonDown, looks.GetComponent<SpriteRenderer>().sprite);
+
+        // In a level the menu music is gone, and the button still turns.
+        Open("world1Level1");
+        looks = Get<ButtonOnClick>("MuteMusicLevel");
+        Run("click MuteMusicLevel");
+        Assert.Same(looks.buttonUp, looks.GetComponent<SpriteRenderer>().sprite);
     }
 
     [Fact]
