@@ -16,8 +16,8 @@ public class LevelManager : MonoBehaviour
     public HealthManager healthmanager;
     public AudioSource levelMusic;
     public bool M_Mute;
-    int levelm;
-    bool levelm2;
+    int muteValue;
+    bool muted;
 
     CameraController2 cameraa;
 
@@ -127,16 +127,16 @@ public class LevelManager : MonoBehaviour
 
     public bool LevelMusicStatus()
     {
-        levelm = PlayerPrefs.GetInt("LevelMusic");
+        muteValue = PlayerPrefs.GetInt("LevelMusic");
 
-        if (levelm == 1)
+        if (muteValue == 1)
         {
-            levelm2 = true;
+            muted = true;
         }
         else
         {
-            levelm2 = false;
+            muted = false;
         }
-        return levelm2;
+        return muted;
     }
 }

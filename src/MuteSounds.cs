@@ -10,9 +10,9 @@ public class MuteSounds : MonoBehaviour
 
 	public AudioSource ClickSound;
 
-	int levelm;
+	int muteValue;
 
-	bool levelm2;
+	bool muted;
 
 	// Use this for initialization
 	void Start()
@@ -44,23 +44,23 @@ public class MuteSounds : MonoBehaviour
 
 	public bool SoundsStatus()
 	{
-		levelm = PlayerPrefs.GetInt("MuteSounds");
+		muteValue = PlayerPrefs.GetInt("MuteSounds");
 
-		if (levelm == 1)
+		if (muteValue == 1)
 		{
-			levelm2 = true;
+			muted = true;
 		}
 		else
 		{
-			levelm2 = false;
+			muted = false;
 		}
-		return levelm2;
+		return muted;
 	}
 
 	void CheckThatSound()
 	{
-		GameObject levelController = GameObject.Find("MutAllSounds");
-		ButtonOnClick theAd = levelController.GetComponent<ButtonOnClick>();
+		GameObject muteButton = GameObject.Find("MutAllSounds");
+		ButtonOnClick theButton = muteButton.GetComponent<ButtonOnClick>();
 		SpriteRenderer theSprite = this.gameObject.GetComponent<SpriteRenderer>();
 
 		M_Mute = SoundsStatus();
@@ -69,12 +69,12 @@ public class MuteSounds : MonoBehaviour
 		{
 			// AudioListener.volume 0 silences all audio, not just one source.
 			AudioListener.volume = 0;
-			theSprite.sprite = theAd.buttonUp;
+			theSprite.sprite = theButton.buttonUp;
 		}
 		else
 		{
 			AudioListener.volume = 1;
-			theSprite.sprite = theAd.buttonDown;
+			theSprite.sprite = theButton.buttonDown;
 		}
 	}
 }

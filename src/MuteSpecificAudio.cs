@@ -2,19 +2,19 @@ using UnityEngine;
 
 public class MuteSpecificAudio : MonoBehaviour
 {
-	GameObject steveGameObject;
+	GameObject mainMusic;
 
 	public bool M_Mute;
 
-	int levelm;
+	int muteValue;
 
-	bool levelm2;
+	bool muted;
 
 	// Use this for initialization
 	void Start()
 	{
 		// Looked up once. LevelManager destroys MainMusic when a level starts.
-		steveGameObject = GameObject.Find("MainMusic");
+		mainMusic = GameObject.Find("MainMusic");
 	}
 
 	// Update is called once per frame
@@ -40,23 +40,23 @@ public class MuteSpecificAudio : MonoBehaviour
 
 	public bool LevelMusicStatus()
 	{
-		levelm = PlayerPrefs.GetInt("LevelMusic");
+		muteValue = PlayerPrefs.GetInt("LevelMusic");
 
-		if (levelm == 1)
+		if (muteValue == 1)
 		{
-			levelm2 = true;
+			muted = true;
 		}
 		else
 		{
-			levelm2 = false;
+			muted = false;
 		}
-		return levelm2;
+		return muted;
 	}
 
 	void CheckThatSound()
 	{
-		GameObject levelController = GameObject.Find("MuteMusicLevel");
-		ButtonOnClick theAd = levelController.GetComponent<ButtonOnClick>();
+		GameObject muteButton = GameObject.Find("MuteMusicLevel");
+		ButtonOnClick theButton = muteButton.GetComponent<ButtonOnClick>();
 		SpriteRenderer theSprite = this.gameObject.GetComponent<SpriteRenderer>();
 
 		M_Mute = LevelMusicStatus();
@@ -65,21 +65,19 @@ public class MuteSpecificAudio : MonoBehaviour
 		// are.
 		if (M_Mute)
 		{
-			if (steveGameObject)
+			if (mainMusic)
 			{
-				AudioSource steveAudio = steveGameObject.GetComponent<AudioSource>();
-				steveAudio.GetComponent<AudioSource>().mute = true;
+				mainMusic.GetComponent<AudioSource>().mute = true;
 			}
-			theSprite.sprite = theAd.buttonUp;
+			theSprite.sprite = theButton.buttonUp;
 		}
 		else
 		{
-			if (steveGameObject)
+			if (mainMusic)
 			{
-				AudioSource steveAudio = steveGameObject.GetComponent<AudioSource>();
-				steveAudio.GetComponent<AudioSource>().mute = false;
+				mainMusic.GetComponent<AudioSource>().mute = false;
 			}
-			theSprite.sprite = theAd.buttonDown;
+			theSprite.sprite = theButton.buttonDown;
 		}
 	}
 }
