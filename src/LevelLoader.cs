@@ -8,10 +8,10 @@ public class LevelLoader : MonoBehaviour
     public bool PlayerInZone;
     public string levelTag;
     private PlayerController player;
-    CameraController2 cameraa;
+    CameraController2 theCamera;
     public AudioSource EndLevelSoundEffect;
     public AudioSource LevelMusic;
-    bool playerGo2;
+    bool playerReachedFlag;
 
     bool hasPlayed;
 
@@ -32,21 +32,21 @@ public class LevelLoader : MonoBehaviour
     {
         PlayerInZone = false;
         player = FindObjectOfType<PlayerController>();
-        cameraa = FindObjectOfType<CameraController2>();
+        theCamera = FindObjectOfType<CameraController2>();
         loadingScreen = FindObjectOfType<LoadingScreen>();
         LevelMusic = GameObject.Find("LevelMusic").GetComponent<AudioSource>();
         EndLevelSoundEffect = GameObject.Find("theFlag").GetComponent<AudioSource>();
         flagCol = GameObject.Find("stop collider");
         theTime = FindObjectOfType<TimeManager>();
 
-        string world = SceneManager.GetActiveScene().name;
+        string sceneName = SceneManager.GetActiveScene().name;
         // Only the last character of the scene name is read, so level numbers are single digits.
         // For example, a scene ending in 3 gives num 4, the next level.
-        string levelandworld = world.Substring((world.Length - 1));
-        num = int.Parse(levelandworld);
+        string levelDigit = sceneName.Substring(sceneName.Length - 1);
+        num = int.Parse(levelDigit);
         num += 1;
         // The sixth character (index 5) of the scene name is taken as the world digit.
-        string worldOnly = world.Substring(5, 1);
+        string worldOnly = sceneName.Substring(5, 1);
 
         // Names the next level, e.g. "world2Level4". This is the PlayerPrefs key that unlocks it.
         levelTag = "world" + worldOnly + "Level" + num;
@@ -56,10 +56,10 @@ public class LevelLoader : MonoBehaviour
     {
         // Cleared right after starting, so the end-level sequence starts once per trigger and not
         // every frame.
-        if (playerGo2)
+        if (playerReachedFlag)
         {
             StartCoroutine(goToLevel2());
-            playerGo2 = false;
+            playerReachedFlag = false;
         }
     }
 
@@ -77,7 +77,7 @@ public class LevelLoader : MonoBehaviour
                 other.GetComponent<SpriteRenderer>().sprite = idleSprite;
             }
 
-            playerGo2 = true;
+            playerReachedFlag = true;
         }
     }
 
@@ -116,7 +116,7 @@ public class LevelLoader : MonoBehaviour
 
         yield return new WaitForSeconds(1);
 
-        cameraa.IsFollowing = false;
+        theCamera.IsFollowing = false;
         yield return new WaitForSeconds(1);
 
         Debug.LogError("a5");

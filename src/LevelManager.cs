@@ -19,7 +19,7 @@ public class LevelManager : MonoBehaviour
     int muteValue;
     bool muted;
 
-    CameraController2 cameraa;
+    CameraController2 theCamera;
 
     GameObject newObject;
 
@@ -31,7 +31,7 @@ public class LevelManager : MonoBehaviour
         AdmobObject = FindObjectOfType<GoogleMobileAdsDemoScript>();
         print("bannerView.Destroy////////////////////////");
         player = FindObjectOfType<PlayerController>();
-        cameraa = FindObjectOfType<CameraController2>();
+        theCamera = FindObjectOfType<CameraController2>();
         healthmanager = FindObjectOfType<HealthManager>();
         loadingScreen = FindObjectOfType<LoadingScreen>();
         levelMusic = GameObject.Find("LevelMusic").GetComponent<AudioSource>();
@@ -63,7 +63,7 @@ public class LevelManager : MonoBehaviour
     public IEnumerator RespawnPlayerCo(string levelName)
     {
         player.IsControlled = false;
-        cameraa.IsFollowing = false;
+        theCamera.IsFollowing = false;
 
         PlayerPrefs.SetInt("canFire", 0);
 
