@@ -70,7 +70,7 @@ public class LevelManager : MonoBehaviour
         // A border hit skips the death particle and shortens the delay to 0.5 seconds.
         if (!HealthManager.hirtedByBorder)
         {
-            newObject = (Instantiate(deathParticle, player.transform.position, player.transform.rotation)) as GameObject;
+            newObject = Instantiate(deathParticle, player.transform.position, player.transform.rotation);
             newObject.GetComponent<JumpOnDeath>().iscontrolled2 = player.canfire;
             // The particle mirrors the player's facing: only a scale x of exactly 1 keeps it
             // unflipped.

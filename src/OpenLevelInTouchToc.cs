@@ -81,7 +81,7 @@ public class OpenLevelInTouchToc : MonoBehaviour {
 			while (mainMenuMusic.volume > 0) {
 				// Lowers volume by one unit per second, so from full volume the fade takes about
 				// one second.
-				mainMenuMusic.volume -= 1 * Time.deltaTime;
+				mainMenuMusic.volume -= Time.deltaTime;
 				yield return new WaitForSeconds (0f);
 			}
 		}

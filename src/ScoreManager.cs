@@ -85,7 +85,7 @@ public class ScoreManager : MonoBehaviour {
 		score = PlayerPrefs.GetInt ("CurrentPlayerScore");
 		// Reads the high score again from PlayerPrefs each time, so the static value always
 		// matches the saved one.
-		highScore = PlayerPrefs.GetInt ("HighScore");;
+		highScore = PlayerPrefs.GetInt ("HighScore");
 
 		if (score > highScore)
 		{

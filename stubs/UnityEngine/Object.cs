@@ -61,16 +61,16 @@ namespace UnityEngine
         /// <summary>
         /// A copy of a GameObject with copies of its components at that place; the copies get Awake.
         /// </summary>
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            var source = (GameObject)original;
+            var source = original as GameObject;
             var copy = new GameObject(source.name + "(Clone)") { tag = source.tag, layer = source.layer };
             copy.transform.position = position;
             copy.transform.rotation = rotation;
             copy.transform.localScale = source.transform.localScale;
             foreach (Component c in source.components.Where(c => !(c is Transform)))
                 copy.Attach(c.Copy());
-            return copy;
+            return copy as T;
         }
     }
 }
