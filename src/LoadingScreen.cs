@@ -34,8 +34,8 @@ public class LoadingScreen : MonoBehaviour
         }
     }
 
-    public void GotoLevel(string level2){
-        levelToLoad = level2;
+    public void GotoLevel(string level){
+        levelToLoad = level;
         Go = true;
     }
 

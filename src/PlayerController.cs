@@ -58,7 +58,7 @@ public class PlayerController : MonoBehaviour {
 
 	public EdgeCollider2D edgeCol;
 
-	private bool getAnimator2;
+	private bool getAnimatorFromSave;
 
 	// Use this for initialization
 	void Start () 
@@ -81,7 +81,7 @@ public class PlayerController : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("canFire") == 1) {
 			// Swapping the animator is put off until Update, which gives a save made with canFire
 			// set to 1 the fire controller on the first frame.
-			getAnimator2 = true;
+			getAnimatorFromSave = true;
 		} else {
 			// Set can fire to false at start
 			canfire = false;
@@ -147,9 +147,9 @@ public class PlayerController : MonoBehaviour {
 
 		// I get this one boolean at the beginign just in case the PlayerPrefs
 		// returns 1 and needs to grab the ball at the start. It was a mess.
-		if (getAnimator2) {
+		if (getAnimatorFromSave) {
 			anim.runtimeAnimatorController = Resources.Load ("Player_canFire") as RuntimeAnimatorController;
-			getAnimator2 = false;
+			getAnimatorFromSave = false;
 			canfire = true;
 		}
 

@@ -119,8 +119,8 @@ public class QuestionBox : MonoBehaviour {
 			// player.
 			myCircle.isTrigger = true;
 
-			FindshootBall ballOut = shotBall.GetComponent<FindshootBall> ();
-			ballOut.canTake = true;
+			FindshootBall ball = shotBall.GetComponent<FindshootBall> ();
+			ball.canTake = true;
 
 		} 
 	}
