@@ -14,7 +14,7 @@ using Object = UnityEngine.Object;
 /// </summary>
 public static class Program
 {
-    const float FrameSeconds = 0.02f;
+    public const float FrameSeconds = 0.02f;
 
     static readonly Dictionary<string, string> Messages = new Dictionary<string, string>
     {

@@ -42,9 +42,9 @@ public class MotionTests : GameTest
         GameObject.Find("Player").transform.position = new Vector3(1, 0, 0);
         Run("frames 2");
         // The camera followed the player 1 to the right; each layer's target moves by -z times -1, and the
-        // layers lerp toward it by smoothing times the frame's 0.02 s.
-        Assert.Equal(1 * 0.02f, GameObject.Find("bgLayer0").transform.position.x, 4);
-        Assert.Equal(2 * 0.02f, GameObject.Find("bgLayer1").transform.position.x, 4);
+        // layers lerp toward it by smoothing times the frame's length.
+        Assert.Equal(1 * Program.FrameSeconds, GameObject.Find("bgLayer0").transform.position.x, 4);
+        Assert.Equal(2 * Program.FrameSeconds, GameObject.Find("bgLayer1").transform.position.x, 4);
     }
 
     static List<string> Take(PathDefinition path, int count)

@@ -11,7 +11,7 @@ public class PlayerTests : GameTest
         Open("world1Level1");
         PlayerController player = Get<PlayerController>("Player");
         Run("call Player Move -1");
-        Assert.Equal(-210 * 0.02f, player.RB.velocity.x, 3);
+        Assert.Equal(-210 * Program.FrameSeconds, player.RB.velocity.x, 3);
         Assert.Equal(-1, player.transform.localScale.x);
         Run("button Jump");
         Assert.Equal(9, player.RB.velocity.y, 3);
